@@ -76,9 +76,8 @@ public class menu : MonoBehaviour
             }
             else
             {
-                // The int Range excludes its upper bound, so with 15 items this picks 0 to 13 and
-                // the last item is never chosen.
-                order = UnityEngine.Random.Range(0, Items.Length - 1);
+                // The int Range excludes its upper bound, so this picks any of the items.
+                order = UnityEngine.Random.Range(0, Items.Length);
                 Debug.Log("Order No not One Leve:" + order);
             }
             // Starts the highlight cycle after one second, stepping every 0.1 seconds.
