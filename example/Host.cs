@@ -130,9 +130,8 @@ public class Host
         {
             var values = c.GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy)
                 .Where(m => m.DeclaringType != typeof(UnityEngine.Object) && m.DeclaringType != typeof(Component))
-                .Select(m => m is FieldInfo f ? (m.Name, f.FieldType, f.GetValue(c)) : m is PropertyInfo p && p.GetIndexParameters().Length == 0 ? (m.Name, p.PropertyType, p.GetValue(c)) : (m.Name, null, null))
-                .Where(v => v.Item2 != null && Simple(v.Item2))
-                .Select(v => v.Name + "=" + Format(v.Item3));
+                .Where(m => m is FieldInfo f && Simple(f.FieldType) || m is PropertyInfo p && p.GetIndexParameters().Length == 0 && Simple(p.PropertyType))
+                .Select(m => m.Name + "=" + Format(m is FieldInfo f ? f.GetValue(c) : ((PropertyInfo)m).GetValue(c)));
             line += "; " + c.GetType().Name + " " + string.Join(", ", values);
         }
         return line;

@@ -90,8 +90,13 @@ public class KitchenTests : PlayTest
         Assert.Equal(0, Count("CookedRoundPatty(Clone)"));
         Run("wait 3.5");
         Assert.True(Get<AudioSource>("ReadySound").isPlaying);
-        Run("wait 0.3");
-        Assert.NotEqual(Vector3.one, Find("RoundPatty(Clone)").transform.localScale);
+        float shake = 0;
+        for (int frame = 0; frame < 10; frame++)
+        {
+            Run("wait 0.03");
+            shake = System.Math.Max(shake, (Find("RoundPatty(Clone)").transform.localScale - Vector3.one).magnitude);
+        }
+        Assert.True(shake > 0.1f);
         Run("tap RoundPatty(Clone)");
         Assert.Equal("Patty8", Get<Renderer>("CookedRoundPatty(Clone)").material.name);
         Run("wait 0.1");
@@ -147,7 +152,9 @@ public class KitchenTests : PlayTest
         Run("wait 2", "tap Glass");
         Assert.Equal(1, Find("JuiceInGlass").transform.localScale.y, 2);
         Assert.True(Active("JuiceTick") && Get<BoxCollider>("Juicer").enabled);
-        Run("wait 3");
+        Run("wait 1.6");
+        Assert.Equal(new Vector3(0, -6, 0), Find("Glass").transform.position);
+        Run("wait 1.4");
         Assert.False(Active("Glass"));
     }
 

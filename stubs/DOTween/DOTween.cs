@@ -15,7 +15,7 @@ namespace DG.Tweening
         internal Action<float> apply;
     }
 
-    public static class ShortcutExtensions
+    public static class TweenShortcuts
     {
         /// <summary>
         /// Moves in numJumps arcs of jumpPower height, ending exactly on endValue.
