@@ -95,11 +95,11 @@ public class Host
     /// </summary>
     void Tap(GameObject target)
     {
-        GameObject rayImage = PlayerLoop.objects.FirstOrDefault(o => o.activeInHierarchy && o.GetComponent<camerImage>() != null);
-        rayImage?.GetComponent<camerImage>().OnpointerDown();
+        camerImage rayImage = PlayerLoop.objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<camerImage>()).FirstOrDefault(c => c != null);
+        rayImage?.OnpointerDown();
         Input.QueueTouch(Camera.main.WorldToScreenPoint(target.transform.position));
         PlayerLoop.RunFrame(FrameTime);
-        rayImage?.GetComponent<camerImage>().OnPointerUp();
+        rayImage?.OnPointerUp();
     }
 
     /// <summary>

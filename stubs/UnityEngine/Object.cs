@@ -32,7 +32,7 @@ namespace UnityEngine
             {
                 if (!(c is Transform))
                 {
-                    copy.Attach(c.CopyFor());
+                    copy.Attach(c.Copy());
                 }
             }
             return copy as T;
@@ -134,7 +134,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
 
-        internal virtual Component CopyFor()
+        internal virtual Component Copy()
         {
             return (Component)MemberwiseClone();
         }
@@ -150,9 +150,9 @@ namespace UnityEngine
     {
         internal bool awoken, started;
 
-        internal override Component CopyFor()
+        internal override Component Copy()
         {
-            var copy = (MonoBehaviour)base.CopyFor();
+            var copy = (MonoBehaviour)base.Copy();
             copy.awoken = copy.started = false;
             return copy;
         }
