@@ -437,8 +437,8 @@ public class rayCastRope : MonoBehaviour
         {
             juiceTime = juiceTime + Time.deltaTime;
 
-            // This block runs on every frame from 6 to 8 seconds, so Play is called again each
-            // frame during that window.
+            // This block runs on every frame from 6 to 8 seconds; the pour sound is started only
+            // when it is not already playing.
             if (juiceTime >= 6)
             {
                 if (JuicerSound.enabled)
@@ -457,7 +457,7 @@ public class rayCastRope : MonoBehaviour
 
                     JuiceIntoGlass.Play();
                 }
-                else
+                else if (!JuiceIntoGlass.isPlaying)
                 {
                     JuiceIntoGlass.Play();
                 }
@@ -517,9 +517,9 @@ public class rayCastRope : MonoBehaviour
                 int ignore = 1 << 9;
                 int ignore1 = 1 << 10;
                 int ignore2 = 1 << 11;
-                // Bits 9, 10 and 11 add up to 512 + 1024 + 2048 = 3584.
+                // Bits 9, 10 and 11 add up to 512 + 1024 + 2048 = 3584; the ray skips those layers.
                 int ignore4 = ignore + ignore1 + ignore2;
-                if (Physics.Raycast(ray, out hit, ignore4))
+                if (Physics.Raycast(ray, out hit, Mathf.Infinity, ~ignore4))
                 {
                     print("out  working");
                     if (hit.collider.tag == "rBun")
@@ -698,9 +698,9 @@ public class rayCastRope : MonoBehaviour
                     }
                     else if (hit.collider.tag == "fryL")
                     {
-                        // Long patty counterpart of fryR. It needs a long bun and a patty that is
-                        // not burnt.
-                        if (LUnFreK && !LFreK && longb && !lKabaDeschk)
+                        // Long patty counterpart of fryR. It needs a long bun and a cooked patty
+                        // that is not burnt.
+                        if (LUnFreK && !LFreK && longb && !lKabaChk && !lKabaDeschk)
                         {
                             lKababGree.fillAmount = 0;
                             lKababBrow.fillAmount = 0;
@@ -1365,16 +1365,16 @@ public class rayCastRope : MonoBehaviour
     #region Deal Class
     /// <summary>
     /// Each Deal method tries its round and long recipes. A recipe that fails its required
-    /// ingredients leaves its side untouched. Only Deal1 compares all four numbers against
-    /// OrderNumber.
+    /// ingredients leaves its side untouched. Only Deal1 checks all four numbers against
+    /// the order.
     /// </summary>
     public void Deal1()
     {
         rBurger1();
         lBurger1();
-        // rburgerNum, lburgerNum, friesNumber and juiceNumber must all equal OrderNumber here.
-        // Since recipe 1 sets both burger numbers to 1, OrderNumber must be 1.
-        if (rburgerNum == OrderNumber && lburgerNum == OrderNumber && friesNumber == OrderNumber && juiceNumber == OrderNumber)
+        // Deal1 serves order 0 with recipe 1 on both burgers, so the burger numbers are compared
+        // with OrderNumber + 1, and fries and juice with OrderNumber.
+        if (rburgerNum == OrderNumber + 1 && lburgerNum == OrderNumber + 1 && friesNumber == OrderNumber && juiceNumber == OrderNumber)
         {
             Debug.Log("OrderDone Congrate");
         }

@@ -39,6 +39,10 @@ public class KitchenTests : PlayTest
     public void TraysPutOutBunsAndToppingsGoOnTheOnlyBun()
     {
         Cook();
+        // A collider on a layer the taps leave out does not stop the tap behind it.
+        GameObject pane = new GameObject("Pane") { layer = 9 };
+        pane.AddComponent<BoxCollider>();
+        pane.transform.position = Find("RoundBunTray").transform.position - Vector3.forward;
         Run("tap RoundBunTray", "tap RoundBunTray", "tap TomatoTray", "tap CheeseTray");
         Assert.Equal(1, Count("RoundBun(Clone)"));
         Assert.Equal(new Vector3(-5, 2, 0), Find("RoundBun(Clone)").transform.position);
@@ -79,15 +83,15 @@ public class KitchenTests : PlayTest
     public void PattyGrillsEightSecondsThenMovesOntoItsBun()
     {
         Cook();
-        Run("tap RoundBunTray", "tap RoundPattyTray");
+        Run("tap RoundBunTray", "tap RoundPattyTray", "tap LongBunTray", "tap LongPattyTray");
         Assert.True(Active("RoundSmoke") && Active("RoundBar") && Get<AudioSource>("RoundGrillSound").isPlaying);
         Assert.Equal(new Vector3(4, 0, 0), Find("RoundPatty(Clone)").transform.position);
         Run("wait 4.5");
         Assert.Equal(4.5f / 8, Get<Image>("RoundGreen").fillAmount, 1);
         Assert.Equal("Patty4", Get<Renderer>("RoundPatty(Clone)").material.name);
         // Not cooked yet: the tap moves nothing.
-        Run("tap RoundPatty(Clone)");
-        Assert.Equal(0, Count("CookedRoundPatty(Clone)"));
+        Run("tap RoundPatty(Clone)", "tap LongPatty(Clone)");
+        Assert.Equal(0, Count("CookedRoundPatty(Clone)") + Count("CookedLongPatty(Clone)"));
         Run("wait 3.5");
         Assert.True(Get<AudioSource>("ReadySound").isPlaying);
         float shake = 0;
@@ -146,7 +150,9 @@ public class KitchenTests : PlayTest
         Run("tap Juicer", "wait 6.1");
         Assert.True(Active("JuiceFromMachine") && Active("JuiceInGlass") && Get<AudioSource>("JuiceIntoGlassSound").isPlaying);
         Assert.False(Get<AudioSource>("JuicerSound").enabled || Get<BoxCollider>("Glass").enabled);
-        Run("wait 2");
+        Run("wait 1");
+        Assert.True(Get<AudioSource>("JuiceIntoGlassSound").time > 0.9f);
+        Run("wait 1");
         Assert.True(Get<BoxCollider>("Glass").enabled);
         Assert.False(Active("JuiceFromMachine") || Get<BoxCollider>("Juicer").enabled);
         Run("wait 2", "tap Glass");

@@ -104,4 +104,9 @@ namespace UnityEngine
         public static Color green => new Color(0, 1, 0, 1);
         public override string ToString() => "RGBA(" + Vector2.Text(r) + ", " + Vector2.Text(g) + ", " + Vector2.Text(b) + ", " + Vector2.Text(a) + ")";
     }
+
+    public static class Mathf
+    {
+        public const float Infinity = float.PositiveInfinity;
+    }
 }

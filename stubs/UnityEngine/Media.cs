@@ -29,10 +29,20 @@ namespace UnityEngine
     {
         public bool isPlaying;
         public readonly List<AudioClip> oneShots = new List<AudioClip>();
+        double startedAt;
 
+        /// <summary>
+        /// Seconds played since the clip was last started.
+        /// </summary>
+        public float time => isPlaying ? (float)(Time.timeAsDouble - startedAt) : 0;
+
+        /// <summary>
+        /// Starts the clip again from its beginning.
+        /// </summary>
         public void Play()
         {
             isPlaying = true;
+            startedAt = Time.timeAsDouble;
         }
 
         /// <summary>

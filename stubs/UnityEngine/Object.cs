@@ -17,13 +17,13 @@ namespace UnityEngine
         public static implicit operator bool(Object o) => o != null && !o.destroyed;
 
         /// <summary>
-        /// Copies a GameObject with its tag, active flag and components at the given place. The copy
+        /// Copies a GameObject with its tag, layer, active flag and components at the given place. The copy
         /// has no parent and its behaviours start like any other.
         /// </summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             var source = original as GameObject;
-            var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
+            var copy = new GameObject(source.name + "(Clone)") { tag = source.tag, layer = source.layer };
             copy.SetActive(source.activeSelf);
             copy.transform.position = position;
             copy.transform.rotation = rotation;
@@ -61,6 +61,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         public string tag = "Untagged";
+        public int layer;
         public readonly Transform transform;
         internal readonly List<Component> components = new List<Component>();
         bool active = true;

@@ -61,12 +61,13 @@ namespace UnityEngine
     public static class Physics
     {
         /// <summary>
-        /// The nearest active, enabled box collider that the ray crosses within maxDistance.
+        /// The nearest active, enabled box collider on a layer of layerMask that the ray crosses
+        /// within maxDistance.
         /// </summary>
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask = ~0)
         {
             hitInfo = default;
-            foreach (BoxCollider box in PlayerLoop.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<BoxCollider>())
+            foreach (BoxCollider box in PlayerLoop.objects.Where(o => o.activeInHierarchy && (layerMask & 1 << o.layer) != 0).SelectMany(o => o.components).OfType<BoxCollider>())
             {
                 if (box.enabled && box.Hit(ray, out float distance) && distance <= maxDistance && (!hitInfo.collider || distance < hitInfo.distance))
                 {
