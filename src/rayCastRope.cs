@@ -518,8 +518,8 @@ public class rayCastRope : MonoBehaviour
                 int ignore1 = 1 << 10;
                 int ignore2 = 1 << 11;
                 // Bits 9, 10 and 11 add up to 512 + 1024 + 2048 = 3584; the ray skips those layers.
-                int ignore4 = ignore + ignore1 + ignore2;
-                if (Physics.Raycast(ray, out hit, Mathf.Infinity, ~ignore4))
+                int ignoreMask = ignore + ignore1 + ignore2;
+                if (Physics.Raycast(ray, out hit, Mathf.Infinity, ~ignoreMask))
                 {
                     print("out  working");
                     if (hit.collider.tag == "rBun")
@@ -677,8 +677,8 @@ public class rayCastRope : MonoBehaviour
                             rImage.gameObject.SetActive(false);
                             rKababTime = 0f;
                             Destroy(RUnFryK);
-                            var temK = Instantiate(rkDestroKabab, rFryKababt.position, rFryKababt.rotation);
-                            temK.GetComponent<Renderer>().material = RUnFryK.GetComponent<Renderer>().material;
+                            var burntKabab = Instantiate(rkDestroKabab, rFryKababt.position, rFryKababt.rotation);
+                            burntKabab.GetComponent<Renderer>().material = RUnFryK.GetComponent<Renderer>().material;
                             roundSmoke.SetActive(false);
                             rKabaDeschk = false;
 
@@ -721,8 +721,8 @@ public class rayCastRope : MonoBehaviour
                             lKabaDeschk = false;
                             lKababTime = 0f;
                             Destroy(LUnFreK);
-                            var tem = Instantiate(lkDestroKabab, lFryKababt.position, lFryKababt.rotation);
-                            tem.GetComponent<Renderer>().material = LUnFreK.GetComponent<Renderer>().material;
+                            var burntKabab = Instantiate(lkDestroKabab, lFryKababt.position, lFryKababt.rotation);
+                            burntKabab.GetComponent<Renderer>().material = LUnFreK.GetComponent<Renderer>().material;
                             squareSmoke.SetActive(false);
                         }
                         if (lKababSound.enabled)
